@@ -1,0 +1,254 @@
+using CSCore;
+using CSCore.Codecs.WAV;
+
+namespace WinFormsApp1
+{
+    public partial class Form1 : Form
+    {
+        int ss_ratio = 2;
+        public Form1()
+        {
+            InitializeComponent();
+            this.AllowDrop = true;
+            DragEnter += new DragEventHandler(Form1_DragEnter);
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            label2.ForeColor = Color.Green;
+            label2.Text = " Ready.";
+            label3.Text = "";
+        }
+
+        //ばらばらに飛んでくるファイルを処理
+        private void Form1_DragDrop(object sender, DragEventArgs e)
+        {
+            string[] files =
+                (string[])e.Data.GetData(DataFormats.FileDrop);
+
+            foreach (var file in files)
+            {
+                string inputPath = System.IO.Path.GetDirectoryName(file);
+                string inputFile = System.IO.Path.GetFileName(file);
+                GenSuperSamplingFile(inputPath, inputFile);
+            }
+        }
+
+        //ドロップされたファイルのフィルタ
+        private void Form1_DragEnter(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                e.Effect = DragDropEffects.Copy;
+            }
+            else
+            {
+                e.Effect = DragDropEffects.None;
+            }
+        }
+
+        //メインの処理
+        private void GenSuperSamplingFile(string inputPath, string inputFile)
+        {
+            // Output name carries the ratio, e.g. song.wav at 4x becomes song_SS4x.wav, so runs at
+            // different ratios do not overwrite each other.
+            string outputFileName = Path.GetFileNameWithoutExtension(inputFile) + "_SS" + ss_ratio.ToString() + "x.wav";
+
+            // Pole of the cubic B-spline prefilter, sqrt(3) - 2, about -0.268; its powers decay
+            // fast enough that 14 terms suffice.
+            double alpha = -2 + Math.Pow(3, (1.0 / 2));
+
+            //出力ディレクトリの作成
+            string outputPath = inputPath + @"\SS_OUTPUT";
+            if (!Directory.Exists(outputPath))
+            {
+                // フォルダが存在しないので、フォルダを新規作成
+                Directory.CreateDirectory(outputPath);
+            }
+
+            label2.ForeColor = Color.Red;
+            label2.Text = "In Progress.";
+            label3.Text = "";
+            this.label2.Refresh();
+            this.label3.Refresh();
+
+            string saveFileName = outputPath + @"\" + outputFileName;
+
+            using (WaveFileReader waveReader = new WaveFileReader(inputPath + @"\" + inputFile))
+            {
+                // 16bit ステレオのWAVファイルか確認
+                if (waveReader.WaveFormat.Channels != 2 || waveReader.WaveFormat.BitsPerSample != 16)
+                {
+                    // Only channel count and bit depth are checked; the sample rate is not, yet
+                    // the output rate is always derived from 44100.
+                    throw new InvalidOperationException("44.1kHz 16bit ステレオWAVファイルが必要です。");
+                }
+
+                // 一サンプルビット数(2byte)
+                int oneSampleBit = waveReader.WaveFormat.BitsPerSample / 8;
+                // ブロックサイズ(4byte)
+                int blockAlign = waveReader.WaveFormat.BlockAlign;
+                // サンプリングレート(44.1kHz)
+                int samplingFreq = waveReader.WaveFormat.SampleRate;
+
+                // 読み込んだサウンドデータの一時領域
+                byte[] readData = new byte[waveReader.Length];
+
+                // 左チャンネルのサウンドデータ
+                short[] leftSoundData = new short[waveReader.Length / blockAlign];
+                // 右チャンネルのサウンドデータ
+                short[] rightSoundData = new short[waveReader.Length / blockAlign];
+
+                int sampleNum = 0;
+                short[] l1, r1;
+                double[] f1left, f2left, yf1left, yf2left, s1left, s2left, s3left, s4left, a1left, b1left;
+                float[] r32_1, r32_2;
+                int count, sample_count, bit_count;
+                WaveFormat waveform;
+                // readData is sized to the whole stream, so this loop normally runs once; a second
+                // short read would restart parsing from index 0.
+                while (waveReader.Read(readData, 0, readData.Length) > 0)
+                {
+                    // Each frame is left sample then right sample, blockAlign bytes apart (4 for
+                    // 16-bit stereo).
+                    for (int i = 0; i < readData.Length;)
+                    {
+                        // サウンドデータ(16bit)の取得
+                        Int16 leftSoundData2byte = BitConverter.ToInt16(readData, i);
+                        // サウンドデータ(16bit)の取得
+                        Int16 rightSoundData2byte = BitConverter.ToInt16(readData, i + oneSampleBit);
+
+                        leftSoundData[sampleNum] = leftSoundData2byte;
+                        rightSoundData[sampleNum] = rightSoundData2byte;
+
+                        sampleNum++;
+                        i += blockAlign;
+                    }
+
+                }
+
+                //前後に13サンプルの余白を追加
+                int d = (leftSoundData.Length + 26);
+                l1 = new short[d];
+                r1 = new short[d];
+                Array.Copy(leftSoundData, 0, l1, 13, leftSoundData.Length);
+                Array.Copy(rightSoundData, 0, r1, 13, rightSoundData.Length);
+
+                f1left = new double[l1.Length];
+                f2left = new double[r1.Length];
+                yf1left = new double[l1.Length];
+                yf2left = new double[r1.Length];
+                // Causal (f1, yf1) and anti-causal (f2, yf2) exponential sums with alpha; f
+                // prefixes are the left channel, yf the right, despite the names.
+                for (int i = 13; i < l1.Length - 13; i++)
+                {
+                    for (int j = 0; j < 14; j++)
+                    {
+                        f1left[i] += Math.Pow(alpha, j) * l1[i - j];
+                        f2left[i] += Math.Pow(alpha, j) * l1[i + j];
+                        yf1left[i] += Math.Pow(alpha, j) * r1[i - j];
+                        yf2left[i] += Math.Pow(alpha, j) * r1[i + j];
+                    }
+                }
+                // Index 12 and length - 13 lie just outside the filled range but are read as f1[i
+                // - 1] and f2[i + 1] at the edges, so they must be zero.
+                f1left[12] = 0;
+                yf1left[12] = 0;
+                f2left[l1.Length - 13] = 0;
+                yf2left[r1.Length - 13] = 0;
+
+                s1left = new double[r1.Length];
+                s2left = new double[r1.Length];
+                s3left = new double[r1.Length];
+                s4left = new double[r1.Length];
+                a1left = new double[r1.Length];
+                b1left = new double[r1.Length];
+                for (int i = 13; i < l1.Length - 13; i++)
+                {
+                    // Second-derivative-style coefficient per knot from the two filtered sums; s1
+                    // is left, s2 is right.
+                    s1left[i] = (-3 * (Math.Pow(3, (1.0 / 2)) - 1) * l1[i] + 3 * (2 * Math.Pow(3, (1.0 / 2)) - 3) * (f2left[i + 1] + f1left[i - 1]));
+                    s2left[i] = (-3 * (Math.Pow(3, (1.0 / 2)) - 1) * r1[i] + 3 * (2 * Math.Pow(3, (1.0 / 2)) - 3) * (yf2left[i + 1] + yf1left[i - 1]));
+                }
+                for (int i = 13; i < l1.Length - 13; i++)
+                {
+                    // Per-interval cubic coefficients: a1/b1 cubic, s1/s2 quadratic, s3/s4 linear,
+                    // l1/r1 constant term.
+                    a1left[i] = (s1left[i + 1] - s1left[i]) / 3;
+                    b1left[i] = (s2left[i + 1] - s2left[i]) / 3;
+                    s3left[i] = (-s1left[i + 1] / 3 - 2 * s1left[i] / 3 + l1[i + 1] - l1[i]);
+                    s4left[i] = (-s2left[i + 1] / 3 - 2 * s2left[i] / 3 + r1[i + 1] - r1[i]);
+                }
+
+                // N input samples give N + (N - 1)(ratio - 1) points, e.g. N = 3 at 2x gives 5.
+                r32_1 = new float[leftSoundData.Length + (leftSoundData.Length - 1) * (ss_ratio - 1)];
+                r32_2 = new float[rightSoundData.Length + (leftSoundData.Length - 1) * (ss_ratio - 1)];
+
+                count = 0;
+                // Stops 26 before the end so i + 1 stays inside the coefficients computed above.
+                for (int i = 13; i < l1.Length - 26; i++)
+                {
+                    for (int j = 0; j < ss_ratio; j++)
+                    {
+                        // Normalises by 32767 and scales by 8/11 to leave headroom so spline
+                        // overshoot stays within [-1, 1].
+                        r32_1[count] = (float)((a1left[i] * Math.Pow((float)j / ss_ratio, 3) + s1left[i] * Math.Pow((float)j / ss_ratio, 2) + s3left[i] * ((float)j / ss_ratio) + l1[i]) / 32767 * 8 / 11);
+                        r32_2[count] = (float)((b1left[i] * Math.Pow((float)j / ss_ratio, 3) + s2left[i] * Math.Pow((float)j / ss_ratio, 2) + s4left[i] * ((float)j / ss_ratio) + r1[i]) / 32767 * 8 / 11);
+                        count++;
+                    }
+                }
+
+                // Output rate assumes 44.1 kHz input, e.g. 4x gives 176400 Hz.
+                sample_count = ss_ratio * 44100;
+                bit_count = 24;
+                waveform = new WaveFormat(sample_count, bit_count, 2);
+                using (WaveWriter waveWriter = new WaveWriter(saveFileName, waveform))
+                {
+                    for (int i = 0; i < r32_1.GetLength(0); i++)
+                    {
+                        // Samples are interleaved left then right per frame.
+                        waveWriter.WriteSample(r32_1[i]);
+                        waveWriter.WriteSample(r32_2[i]);
+                    }
+                }
+                Console.WriteLine("音声データを調整して新しいWAVファイルを出力しました。");
+                Console.WriteLine(alpha);
+                
+            }
+
+            // Status labels are only updated here; an exception earlier leaves "In Progress."
+            // shown.
+            label2.ForeColor = Color.Blue;
+            label3.ForeColor = Color.Green;
+            label2.Text = " Done.";
+            label3.Text = " Ready.";
+        }
+
+        /// <summary>
+        /// Fires on both check and uncheck, but the newly checked button's handler runs last, so
+        /// the ratio ends matching it.
+        /// </summary>
+        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+            ss_ratio = 2;
+        }
+
+        private void radioButton2_CheckedChange(object sender, EventArgs e)
+        {
+            ss_ratio = 4;
+        }
+
+        private void radioButton3_CheckedChange(object sender, EventArgs e)
+        {
+            ss_ratio = 8;
+        }
+
+        private void radioButton4_CheckedChange(object sender, EventArgs e)
+        {
+            ss_ratio = 16;
+        }
+
+        private void button1Click(object sender, EventArgs e)
+        {
+            var newForm = new aboutForm();
+            newForm.ShowDialog();
+        }
+    }
+}
