@@ -182,10 +182,11 @@ namespace WinFormsApp1
                 r32_2 = new float[rightSoundData.Length + (leftSoundData.Length - 1) * (ss_ratio - 1)];
 
                 count = 0;
-                // Stops 26 before the end so i + 1 stays inside the coefficients computed above.
-                for (int i = 13; i < l1.Length - 26; i++)
+                // Runs over every input sample; the last one gives only its own point, as the
+                // arrays end there.
+                for (int i = 13; i < l1.Length - 13; i++)
                 {
-                    for (int j = 0; j < ss_ratio; j++)
+                    for (int j = 0; j < ss_ratio && count < r32_1.Length; j++)
                     {
                         // Normalises by 32767 and scales by 8/11 to leave headroom so spline
                         // overshoot stays within [-1, 1].
