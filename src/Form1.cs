@@ -27,7 +27,16 @@ namespace WinFormsApp1
             {
                 string inputPath = System.IO.Path.GetDirectoryName(file);
                 string inputFile = System.IO.Path.GetFileName(file);
-                GenSuperSamplingFile(inputPath, inputFile);
+                try
+                {
+                    GenSuperSamplingFile(inputPath, inputFile);
+                }
+                catch (InvalidOperationException ex)
+                {
+                    // 対象外のファイルを知らせ、残りのファイルの処理を続ける
+                    label2.Text = " Error.";
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
@@ -73,11 +82,9 @@ namespace WinFormsApp1
 
             using (WaveFileReader waveReader = new WaveFileReader(inputPath + @"\" + inputFile))
             {
-                // 16bit ステレオのWAVファイルか確認
-                if (waveReader.WaveFormat.Channels != 2 || waveReader.WaveFormat.BitsPerSample != 16)
+                // 44.1kHz 16bit ステレオのWAVファイルか確認
+                if (waveReader.WaveFormat.Channels != 2 || waveReader.WaveFormat.BitsPerSample != 16 || waveReader.WaveFormat.SampleRate != 44100)
                 {
-                    // Only channel count and bit depth are checked; the sample rate is not, yet
-                    // the output rate is always derived from 44100.
                     throw new InvalidOperationException("44.1kHz 16bit ステレオWAVファイルが必要です。");
                 }
 
@@ -214,8 +221,7 @@ namespace WinFormsApp1
                 
             }
 
-            // Status labels are only updated here; an exception earlier leaves "In Progress."
-            // shown.
+            // A refused file leaves "In Progress." here; Form1_DragDrop then shows " Error.".
             label2.ForeColor = Color.Blue;
             label3.ForeColor = Color.Green;
             label2.Text = " Done.";

@@ -32,11 +32,11 @@ public class Form1Tests
         return dir;
     }
 
-    static short[] WriteWav(string path, int channels, int frames, int seed)
+    static short[] WriteWav(string path, int channels, int frames, int seed, int rate = 44100)
     {
         var samples = Enumerable.Range(0, frames * channels)
             .Select(i => (short)(30000 * Math.Sin(i * 0.37 + seed) * (i % 3 == 0 ? 1 : -0.5))).ToArray();
-        using (var writer = new WaveFileWriter(path, new WaveFormat(44100, 16, channels)))
+        using (var writer = new WaveFileWriter(path, new WaveFormat(rate, 16, channels)))
             writer.WriteSamples(samples, 0, samples.Length);
         return samples;
     }
@@ -73,13 +73,22 @@ public class Form1Tests
     }
 
     [Fact]
-    public void MonoFileIsRefusedWithoutOutput()
+    public void MonoOr48kHzFileIsRefusedWithoutOutput()
     {
         string dir = NewDir();
         WriteWav(Path.Combine(dir, "m.wav"), 1, 50, 0);
+        WriteWav(Path.Combine(dir, "r.wav"), 2, 50, 0, 48000);
         using (var form = new DropForm())
-            Assert.Throws<InvalidOperationException>(() => form.RaiseDragDrop(Path.Combine(dir, "m.wav")));
+        using (var timer = new Timer { Interval = 100 })
+        {
+            // Closes the message box that each refusal opens.
+            timer.Tick += (s, e) => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f != form)?.Close();
+            timer.Start();
+            form.RaiseDragDrop(Path.Combine(dir, "m.wav"), Path.Combine(dir, "r.wav"));
+            Assert.Equal(" Error.", form.LabelText("label2"));
+        }
         Assert.False(File.Exists(Path.Combine(dir, "SS_OUTPUT", "m_SS2x.wav")));
+        Assert.False(File.Exists(Path.Combine(dir, "SS_OUTPUT", "r_SS2x.wav")));
     }
 
     [Fact]
