@@ -53,7 +53,7 @@ namespace WinFormsApp1
             radioButton4.TabStop = true;
             radioButton4.Text = "16x (705.6kHz)";
             radioButton4.UseVisualStyleBackColor = true;
-            radioButton4.CheckedChanged += radioButton4_CheckedChange;
+            radioButton4.CheckedChanged += radioButton4_CheckedChanged;
             // 
             // radioButton3
             // 
@@ -65,7 +65,7 @@ namespace WinFormsApp1
             radioButton3.TabStop = true;
             radioButton3.Text = "8x (352.8kHz)";
             radioButton3.UseVisualStyleBackColor = true;
-            radioButton3.CheckedChanged += radioButton3_CheckedChange;
+            radioButton3.CheckedChanged += radioButton3_CheckedChanged;
             // 
             // radioButton2
             // 
@@ -77,7 +77,7 @@ namespace WinFormsApp1
             radioButton2.TabStop = true;
             radioButton2.Text = "4x (176.4kHz)";
             radioButton2.UseVisualStyleBackColor = true;
-            radioButton2.CheckedChanged += radioButton2_CheckedChange;
+            radioButton2.CheckedChanged += radioButton2_CheckedChanged;
             // 
             // radioButton1
             // 
@@ -109,7 +109,7 @@ namespace WinFormsApp1
             button1.TabIndex = 2;
             button1.Text = "About";
             button1.UseVisualStyleBackColor = true;
-            button1.Click += button1Click;
+            button1.Click += button1_Click;
             // 
             // label3
             // 

@@ -237,22 +237,22 @@ namespace WinFormsApp1
             ss_ratio = 2;
         }
 
-        private void radioButton2_CheckedChange(object sender, EventArgs e)
+        private void radioButton2_CheckedChanged(object sender, EventArgs e)
         {
             ss_ratio = 4;
         }
 
-        private void radioButton3_CheckedChange(object sender, EventArgs e)
+        private void radioButton3_CheckedChanged(object sender, EventArgs e)
         {
             ss_ratio = 8;
         }
 
-        private void radioButton4_CheckedChange(object sender, EventArgs e)
+        private void radioButton4_CheckedChanged(object sender, EventArgs e)
         {
             ss_ratio = 16;
         }
 
-        private void button1Click(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             var newForm = new aboutForm();
             newForm.ShowDialog();
