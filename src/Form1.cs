@@ -105,7 +105,7 @@ namespace WinFormsApp1
 
                 int sampleNum = 0;
                 short[] l1, r1;
-                double[] f1left, f2left, yf1left, yf2left, s1left, s2left, s3left, s4left, a1left, b1left;
+                double[] f1left, f2left, f1right, f2right, s1left, s1right, s3left, s3right, a1left, a1right;
                 float[] r32_1, r32_2;
                 int count, sample_count, bit_count;
                 WaveFormat waveform;
@@ -140,48 +140,46 @@ namespace WinFormsApp1
 
                 f1left = new double[l1.Length];
                 f2left = new double[r1.Length];
-                yf1left = new double[l1.Length];
-                yf2left = new double[r1.Length];
-                // Causal (f1, yf1) and anti-causal (f2, yf2) exponential sums with alpha; f
-                // prefixes are the left channel, yf the right, despite the names.
+                f1right = new double[l1.Length];
+                f2right = new double[r1.Length];
+                // Causal (f1) and anti-causal (f2) exponential sums with alpha, per channel.
                 for (int i = 13; i < l1.Length - 13; i++)
                 {
                     for (int j = 0; j < 14; j++)
                     {
                         f1left[i] += Math.Pow(alpha, j) * l1[i - j];
                         f2left[i] += Math.Pow(alpha, j) * l1[i + j];
-                        yf1left[i] += Math.Pow(alpha, j) * r1[i - j];
-                        yf2left[i] += Math.Pow(alpha, j) * r1[i + j];
+                        f1right[i] += Math.Pow(alpha, j) * r1[i - j];
+                        f2right[i] += Math.Pow(alpha, j) * r1[i + j];
                     }
                 }
                 // Index 12 and length - 13 lie just outside the filled range but are read as f1[i
                 // - 1] and f2[i + 1] at the edges, so they must be zero.
                 f1left[12] = 0;
-                yf1left[12] = 0;
+                f1right[12] = 0;
                 f2left[l1.Length - 13] = 0;
-                yf2left[r1.Length - 13] = 0;
+                f2right[r1.Length - 13] = 0;
 
                 s1left = new double[r1.Length];
-                s2left = new double[r1.Length];
+                s1right = new double[r1.Length];
                 s3left = new double[r1.Length];
-                s4left = new double[r1.Length];
+                s3right = new double[r1.Length];
                 a1left = new double[r1.Length];
-                b1left = new double[r1.Length];
+                a1right = new double[r1.Length];
                 for (int i = 13; i < l1.Length - 13; i++)
                 {
-                    // Second-derivative-style coefficient per knot from the two filtered sums; s1
-                    // is left, s2 is right.
+                    // Second-derivative-style coefficient per knot from the two filtered sums.
                     s1left[i] = (-3 * (Math.Pow(3, (1.0 / 2)) - 1) * l1[i] + 3 * (2 * Math.Pow(3, (1.0 / 2)) - 3) * (f2left[i + 1] + f1left[i - 1]));
-                    s2left[i] = (-3 * (Math.Pow(3, (1.0 / 2)) - 1) * r1[i] + 3 * (2 * Math.Pow(3, (1.0 / 2)) - 3) * (yf2left[i + 1] + yf1left[i - 1]));
+                    s1right[i] = (-3 * (Math.Pow(3, (1.0 / 2)) - 1) * r1[i] + 3 * (2 * Math.Pow(3, (1.0 / 2)) - 3) * (f2right[i + 1] + f1right[i - 1]));
                 }
                 for (int i = 13; i < l1.Length - 13; i++)
                 {
-                    // Per-interval cubic coefficients: a1/b1 cubic, s1/s2 quadratic, s3/s4 linear,
-                    // l1/r1 constant term.
+                    // Per-interval cubic coefficients: a1 cubic, s1 quadratic, s3 linear, l1/r1
+                    // constant term.
                     a1left[i] = (s1left[i + 1] - s1left[i]) / 3;
-                    b1left[i] = (s2left[i + 1] - s2left[i]) / 3;
+                    a1right[i] = (s1right[i + 1] - s1right[i]) / 3;
                     s3left[i] = (-s1left[i + 1] / 3 - 2 * s1left[i] / 3 + l1[i + 1] - l1[i]);
-                    s4left[i] = (-s2left[i + 1] / 3 - 2 * s2left[i] / 3 + r1[i + 1] - r1[i]);
+                    s3right[i] = (-s1right[i + 1] / 3 - 2 * s1right[i] / 3 + r1[i + 1] - r1[i]);
                 }
 
                 // N input samples give N + (N - 1)(ratio - 1) points, e.g. N = 3 at 2x gives 5.
@@ -198,7 +196,7 @@ namespace WinFormsApp1
                         // Normalises by 32767 and scales by 8/11 to leave headroom so spline
                         // overshoot stays within [-1, 1].
                         r32_1[count] = (float)((a1left[i] * Math.Pow((float)j / ss_ratio, 3) + s1left[i] * Math.Pow((float)j / ss_ratio, 2) + s3left[i] * ((float)j / ss_ratio) + l1[i]) / 32767 * 8 / 11);
-                        r32_2[count] = (float)((b1left[i] * Math.Pow((float)j / ss_ratio, 3) + s2left[i] * Math.Pow((float)j / ss_ratio, 2) + s4left[i] * ((float)j / ss_ratio) + r1[i]) / 32767 * 8 / 11);
+                        r32_2[count] = (float)((a1right[i] * Math.Pow((float)j / ss_ratio, 3) + s1right[i] * Math.Pow((float)j / ss_ratio, 2) + s3right[i] * ((float)j / ss_ratio) + r1[i]) / 32767 * 8 / 11);
                         count++;
                     }
                 }
