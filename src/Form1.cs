@@ -107,8 +107,7 @@ namespace WinFormsApp1
                 short[] l1, r1;
                 double[] f1left, f2left, f1right, f2right, s1left, s1right, s3left, s3right, a1left, a1right;
                 float[] r32_1, r32_2;
-                int count, sample_count, bit_count;
-                WaveFormat waveform;
+                int count;
                 // readData is sized to the whole stream, so this loop normally runs once; a second
                 // short read would restart parsing from index 0.
                 while (waveReader.Read(readData, 0, readData.Length) > 0)
@@ -202,10 +201,7 @@ namespace WinFormsApp1
                 }
 
                 // Output rate assumes 44.1 kHz input, e.g. 4x gives 176400 Hz.
-                sample_count = ss_ratio * 44100;
-                bit_count = 24;
-                waveform = new WaveFormat(sample_count, bit_count, 2);
-                using (WaveWriter waveWriter = new WaveWriter(saveFileName, waveform))
+                using (WaveWriter waveWriter = new WaveWriter(saveFileName, new WaveFormat(ss_ratio * samplingFreq, 24, 2)))
                 {
                     for (int i = 0; i < r32_1.GetLength(0); i++)
                     {
