@@ -88,8 +88,8 @@ namespace WinFormsApp1
                     throw new InvalidOperationException("44.1kHz 16bit ステレオWAVファイルが必要です。");
                 }
 
-                // 一サンプルビット数(2byte)
-                int oneSampleBit = waveReader.WaveFormat.BitsPerSample / 8;
+                // 一サンプルのバイト数(2byte)
+                int bytesPerSample = waveReader.WaveFormat.BitsPerSample / 8;
                 // ブロックサイズ(4byte)
                 int blockAlign = waveReader.WaveFormat.BlockAlign;
                 // サンプリングレート(44.1kHz)
@@ -117,12 +117,9 @@ namespace WinFormsApp1
                     for (int i = 0; i < readData.Length;)
                     {
                         // サウンドデータ(16bit)の取得
-                        Int16 leftSoundData2byte = BitConverter.ToInt16(readData, i);
+                        leftSoundData[sampleNum] = BitConverter.ToInt16(readData, i);
                         // サウンドデータ(16bit)の取得
-                        Int16 rightSoundData2byte = BitConverter.ToInt16(readData, i + oneSampleBit);
-
-                        leftSoundData[sampleNum] = leftSoundData2byte;
-                        rightSoundData[sampleNum] = rightSoundData2byte;
+                        rightSoundData[sampleNum] = BitConverter.ToInt16(readData, i + bytesPerSample);
 
                         sampleNum++;
                         i += blockAlign;
